@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine (UnityEngine), which cannot run here: only what src/ and the host use.
+namespace UnityEngine
+{
+	public class AnimationState
+	{
+		public int layer;
+		public float speed = 1;
+		public float normalizedTime;
+	}
+}

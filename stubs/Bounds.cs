@@ -1,0 +1,8 @@
+// Stand-in for the Unity engine (UnityEngine), which cannot run here: only what src/ and the host use.
+namespace UnityEngine
+{
+	public struct Bounds
+	{
+		public Vector3 extents;
+	}
+}

@@ -1,0 +1,25 @@
+// Stand-in for the Unity engine (UnityEngine), which cannot run here: only what src/ and the host use.
+using System;
+
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		public GameObject gameObject;
+
+		public Transform transform
+		{
+			get { return gameObject.transform; }
+		}
+
+		public Component GetComponent(Type type)
+		{
+			return gameObject.GetComponent(type);
+		}
+
+		public T GetComponent<T>() where T : Component
+		{
+			return gameObject.GetComponent<T>();
+		}
+	}
+}

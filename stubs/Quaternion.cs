@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine (UnityEngine), which cannot run here: only what src/ and the host use.
+namespace UnityEngine
+{
+	public struct Quaternion
+	{
+	}
+}

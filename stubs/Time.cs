@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine (UnityEngine), which cannot run here: only what src/ and the host use.
+namespace UnityEngine
+{
+	public static class Time
+	{
+		// The frame's, set by Engine.Frame.
+		public static float deltaTime;
+	}
+}
