@@ -39,11 +39,10 @@ namespace UnityEngine
 				body.Step(deltaTime);
 			Send("LateUpdate");
 			Send("OnGUI");
-			while (invokes.Count > 0 && invokes.Min(i => i.due) <= clock)
+			foreach (var due in invokes.Where(i => i.due <= clock).OrderBy(i => i.due).ToList())
 			{
-				var next = invokes.OrderBy(i => i.due).First();
-				invokes.Remove(next);
-				next.target.Send(next.method);
+				invokes.Remove(due);
+				due.target.Send(due.method);
 			}
 		}
 

@@ -101,11 +101,6 @@ public class Jobs : SceneTest
 		}
 	}
 
-	internal static bool LookPoint(int point)
-	{
-		return (bool)typeof(SmoothLookAttt1).GetField("isPoint" + point).GetValue(null);
-	}
-
 	[Fact]
 	public void J7_CrouchWindowGivesControlsBack()
 	{

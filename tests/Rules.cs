@@ -37,7 +37,7 @@ public class Rules : SceneTest
 			PlayerPrefs.SetInt("waveis", wave);
 			Frames(1);
 			for (int point = 1; point <= 10; point++)
-				Assert.Equal(point == 4, Jobs.LookPoint(point));
+				Assert.Equal(point == 4, LookPoint(point));
 		}
 	}
 

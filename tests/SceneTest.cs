@@ -45,6 +45,11 @@ public abstract class SceneTest
 		return output.ToString().Trim();
 	}
 
+	protected static bool LookPoint(int point)
+	{
+		return (bool)typeof(SmoothLookAttt1).GetField("isPoint" + point).GetValue(null);
+	}
+
 	protected Animation Archer
 	{
 		get { return scene.archerPlayer.GetComponent<Animation>(); }
