@@ -306,8 +306,8 @@ public class PlayerRelativeControl : MonoBehaviour
 	{
 		if (!GameObject.Find("ArcherPlayer").GetComponent<Animation>().IsPlaying("IdleHorseBowShoot"))
 		{
-			horse.GetComponent<Animation>().CrossFade(HorseRightTurnAnim.name, 0.5f, PlayMode.StopAll);
-			GameObject.Find("ArcherPlayer").GetComponent<Animation>().CrossFade(PlayerRightTurnAnim.name, 0.5f, PlayMode.StopAll);
+			horse.GetComponent<Animation>().CrossFade(HorseLeftTurnAnim.name, 0.5f, PlayMode.StopAll);
+			GameObject.Find("ArcherPlayer").GetComponent<Animation>().CrossFade(PlayerLeftTurnAnim.name, 0.5f, PlayMode.StopAll);
 		}
 	}
 	
@@ -324,7 +324,7 @@ public class PlayerRelativeControl : MonoBehaviour
 		}
 		else if (FireButton.noWeaponSelected)
 		{
-			GameObject.Find("ArcherPlayer").GetComponent<Animation>().Play(runPlayerWithoutWeaponLeftAnim.name, PlayMode.StopAll);
+			GameObject.Find("ArcherPlayer").GetComponent<Animation>().Play(runPlayerWithoutWeaponRightAnim.name, PlayMode.StopAll);
 		}
 	}
 	
@@ -332,8 +332,8 @@ public class PlayerRelativeControl : MonoBehaviour
 	{
 		if (!GameObject.Find("ArcherPlayer").GetComponent<Animation>().IsPlaying("IdleHorseBowShoot"))
 		{
-			horse.GetComponent<Animation>().CrossFade(HorseLeftTurnAnim.name, 0.5f, PlayMode.StopAll);
-			GameObject.Find("ArcherPlayer").GetComponent<Animation>().CrossFade(PlayerLeftTurnAnim.name, 0.5f, PlayMode.StopAll);
+			horse.GetComponent<Animation>().CrossFade(HorseRightTurnAnim.name, 0.5f, PlayMode.StopAll);
+			GameObject.Find("ArcherPlayer").GetComponent<Animation>().CrossFade(PlayerRightTurnAnim.name, 0.5f, PlayMode.StopAll);
 		}
 	}
 	
