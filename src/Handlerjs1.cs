@@ -196,9 +196,9 @@ public class Handlerjs1 : MonoBehaviour {
 				// A shoot speed of 1 lets the shoot clip play forward at normal rate again.
 				GameObject.Find("ArcherPlayer").GetComponent<Animation>()[("shoot")].speed = 1;
 			}
-			((SmoothLookAttt1)(player.GetComponent(typeof(SmoothLookAttt1)))).enabled = true;
-			((FireButton)(fireBtn.GetComponent(typeof(FireButton)))).enabled = true;
-			((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = true;
+			player.GetComponent<SmoothLookAttt1>().enabled = true;
+			fireBtn.GetComponent<FireButton>().enabled = true;
+			player.GetComponent<PlayerRelativeControl>().enabled = true;
 		}
 		// Each wave from 1 to 10 runs this block once, on the first frame its "waveis" value is
 		// seen. Its check flag then blocks later frames until Start resets it. Wave 0 has no entry
@@ -211,7 +211,7 @@ public class Handlerjs1 : MonoBehaviour {
 				// input from the current frame can still finish. Movement is switched off
 				// immediately on the next line.
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check1 = false;
 			}
 		}
@@ -220,7 +220,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check2)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check2 = false;
 			}
 		}
@@ -229,7 +229,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check3)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check3 = false;
 			}
 		}
@@ -238,7 +238,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check4)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check4 = false;
 			}
 		}
@@ -247,8 +247,8 @@ public class Handlerjs1 : MonoBehaviour {
 			// In wave 5, firing is disabled on this frame with no delay, unlike the other waves.
 			if(check5)
 			{
-				((FireButton)(fireBtn.GetComponent(typeof(FireButton)))).enabled = false;
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				fireBtn.GetComponent<FireButton>().enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check5 = false;
 			}
 		}
@@ -257,7 +257,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check6)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check6 = false;
 			}
 		}
@@ -266,7 +266,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check7)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check7 = false;
 			}
 		}
@@ -275,7 +275,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check8)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check8 = false;
 			}
 		}
@@ -284,7 +284,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check9)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check9 = false;
 			}
 		}
@@ -293,7 +293,7 @@ public class Handlerjs1 : MonoBehaviour {
 			if(check10)
 			{
 				Invoke(("FireFalse"), (0.1F));
-				((PlayerRelativeControl)(player.GetComponent(typeof(PlayerRelativeControl)))).enabled = false;
+				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check10 = false;
 			}
 		}
@@ -305,7 +305,7 @@ public class Handlerjs1 : MonoBehaviour {
 	/// </summary>
 	public virtual  void FireFalse (  ) 
 	{
-		((FireButton)(fireBtn.GetComponent(typeof(FireButton)))).enabled = false;
+		fireBtn.GetComponent<FireButton>().enabled = false;
 	}
 
 	/// <summary>

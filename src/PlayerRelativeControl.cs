@@ -112,8 +112,8 @@ public class PlayerRelativeControl : MonoBehaviour
 		startFireSound = true;
 		// ClampForever holds the last death frame instead of looping or snapping back.
 		deathAnim.wrapMode = WrapMode.ClampForever;
-		thisTransform = (Transform) GetComponent(typeof(Transform));
-		character = (CharacterController) GetComponent(typeof(CharacterController));
+		thisTransform = GetComponent<Transform>();
+		character = GetComponent<CharacterController>();
 		
 		GameObject playerSpawn = GameObject.Find("PlayerSpawn");
 		// Without a PlayerSpawn object the player stays where the scene placed it.
@@ -420,8 +420,8 @@ public class PlayerRelativeControl : MonoBehaviour
 		{
 			// Example: myTimer 65.5 gives 1 minute, 5 seconds and fraction 50 (hundredths), shown
 			// as "01:05:50".
-			minutes = (int)(((int)myTimer) / 60);
-			seconds = (int)(((int)myTimer) % 60);
+			minutes = (int)myTimer / 60;
+			seconds = (int)myTimer % 60;
 			fraction = (int)((myTimer * 100) % 100);
 		}
 		

@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine (UnityEngine), which cannot run here: only what src/ and the host use.
-using System;
-
 namespace UnityEngine
 {
 	public class Component : Object
@@ -10,11 +8,6 @@ namespace UnityEngine
 		public Transform transform
 		{
 			get { return gameObject.transform; }
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
 		}
 
 		public T GetComponent<T>() where T : Component
