@@ -426,10 +426,6 @@ public class PlayerRelativeControl : MonoBehaviour
 		}
 		
 		textTime = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
-		float px = transform.position.x;
-		float py = transform.position.y;
-		float pz = transform.position.z;
-		Vector3 bottomPoint = new Vector3(px, py, pz);
 		if (moving)
 		{
 		}
