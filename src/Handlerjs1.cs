@@ -48,7 +48,7 @@ public class Handlerjs1 : MonoBehaviour {
 		// "waveis" is re-read from PlayerPrefs every frame. A missing key returns 0, so the first
 		// look point is used. A value outside 0 to 9 leaves every isPoint flag as it was on the
 		// previous frame.
-		if((PlayerPrefs.GetInt(("waveis")) == 0))
+		if(PlayerPrefs.GetInt("waveis") == 0)
 		{
 			// Exactly one isPoint flag is true for each handled wave: wave n selects point n+1.
 			SmoothLookAttt1.isPoint1 = true;
@@ -62,7 +62,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 1))
+		else if(PlayerPrefs.GetInt("waveis") == 1)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = true;
@@ -75,7 +75,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 2))
+		else if(PlayerPrefs.GetInt("waveis") == 2)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -88,7 +88,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 3))
+		else if(PlayerPrefs.GetInt("waveis") == 3)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -101,7 +101,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 4))
+		else if(PlayerPrefs.GetInt("waveis") == 4)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -114,7 +114,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 5))
+		else if(PlayerPrefs.GetInt("waveis") == 5)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -127,7 +127,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 6))
+		else if(PlayerPrefs.GetInt("waveis") == 6)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -140,7 +140,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 7))
+		else if(PlayerPrefs.GetInt("waveis") == 7)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -153,7 +153,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = false;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 8))
+		else if(PlayerPrefs.GetInt("waveis") == 8)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -166,7 +166,7 @@ public class Handlerjs1 : MonoBehaviour {
 			SmoothLookAttt1.isPoint9 = true;
 			SmoothLookAttt1.isPoint10 = false;
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 9))
+		else if(PlayerPrefs.GetInt("waveis") == 9)
 		{
 			SmoothLookAttt1.isPoint1 = false;
 			SmoothLookAttt1.isPoint2 = false;
@@ -182,7 +182,7 @@ public class Handlerjs1 : MonoBehaviour {
 		// Aiming, firing and movement come back only while the crouch clip is strictly between 0.5
 		// and 0.8 of its length. At exactly 0.5 or 0.8, or outside that window, nothing is
 		// re-enabled this frame.
-		if(!(GameObject.Find("ArcherPlayer").GetComponent<Animation>()[("archerCrouch_Take 001")].normalizedTime <= 0.5F) && !(GameObject.Find("ArcherPlayer").GetComponent<Animation>()[("archerCrouch_Take 001")].normalizedTime >= 0.8F))
+		if(!(GameObject.Find("ArcherPlayer").GetComponent<Animation>()["archerCrouch_Take 001"].normalizedTime <= 0.5F) && !(GameObject.Find("ArcherPlayer").GetComponent<Animation>()["archerCrouch_Take 001"].normalizedTime >= 0.8F))
 		{
 			// These shot-state flags are set only when a bow is selected. The three components
 			// below are re-enabled whether or not a bow is selected.
@@ -194,7 +194,7 @@ public class Handlerjs1 : MonoBehaviour {
 				FireButton.general = false;
 				FireButton.check = true;
 				// A shoot speed of 1 lets the shoot clip play forward at normal rate again.
-				GameObject.Find("ArcherPlayer").GetComponent<Animation>()[("shoot")].speed = 1;
+				GameObject.Find("ArcherPlayer").GetComponent<Animation>()["shoot"].speed = 1;
 			}
 			player.GetComponent<SmoothLookAttt1>().enabled = true;
 			fireBtn.GetComponent<FireButton>().enabled = true;
@@ -203,46 +203,46 @@ public class Handlerjs1 : MonoBehaviour {
 		// Each wave from 1 to 10 runs this block once, on the first frame its "waveis" value is
 		// seen. Its check flag then blocks later frames until Start resets it. Wave 0 has no entry
 		// here.
-		if((PlayerPrefs.GetInt(("waveis")) == 1))
+		if(PlayerPrefs.GetInt("waveis") == 1)
 		{
 			if(check1)
 			{
 				// Firing is switched off 0.1 seconds later through Invoke rather than at once, so
 				// input from the current frame can still finish. Movement is switched off
 				// immediately on the next line.
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check1 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 2))
+		else if(PlayerPrefs.GetInt("waveis") == 2)
 		{
 			if(check2)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check2 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 3))
+		else if(PlayerPrefs.GetInt("waveis") == 3)
 		{
 			if(check3)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check3 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 4))
+		else if(PlayerPrefs.GetInt("waveis") == 4)
 		{
 			if(check4)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check4 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 5))
+		else if(PlayerPrefs.GetInt("waveis") == 5)
 		{
 			// In wave 5, firing is disabled on this frame with no delay, unlike the other waves.
 			if(check5)
@@ -252,47 +252,47 @@ public class Handlerjs1 : MonoBehaviour {
 				check5 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 6))
+		else if(PlayerPrefs.GetInt("waveis") == 6)
 		{
 			if(check6)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check6 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 7))
+		else if(PlayerPrefs.GetInt("waveis") == 7)
 		{
 			if(check7)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check7 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 8))
+		else if(PlayerPrefs.GetInt("waveis") == 8)
 		{
 			if(check8)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check8 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 9))
+		else if(PlayerPrefs.GetInt("waveis") == 9)
 		{
 			if(check9)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check9 = false;
 			}
 		}
-		else if((PlayerPrefs.GetInt(("waveis")) == 10))
+		else if(PlayerPrefs.GetInt("waveis") == 10)
 		{
 			if(check10)
 			{
-				Invoke(("FireFalse"), (0.1F));
+				Invoke("FireFalse", 0.1F);
 				player.GetComponent<PlayerRelativeControl>().enabled = false;
 				check10 = false;
 			}
