@@ -5,12 +5,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of shared/JOBS.md, started as the engine starts it.
+/// One test for each thing the scripts do, started as the engine starts it.
 /// </summary>
 public class Jobs : SceneTest
 {
 	[Fact]
-	public void J1_TiltRollsTheBall()
+	public void TiltRollsTheBall()
 	{
 		Input.acceleration = new Vector3(0.3f, -0.5f, 0);
 		Frames(1, 0.1f);
@@ -26,7 +26,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J2_ProjectilePausesOnACube()
+	public void ProjectilePausesOnACube()
 	{
 		scene.projectileEnable.OnTriggerEnter(scene.cube.GetComponent<Collider>());
 		Assert.False(scene.projectileEnable.projectileScript.enabled);
@@ -37,7 +37,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J3_SettingsPanel()
+	public void SettingsPanel()
 	{
 		scene.menu.Settings();
 		Assert.False(scene.menu.menuBtns.activeSelf);
@@ -50,7 +50,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J4_SoundToggleSaved()
+	public void SoundToggleSaved()
 	{
 		PlayerPrefs.SetString("MusicOn", "True");
 		PlayerPrefs.Save();
@@ -71,7 +71,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J5_MusicToggleSavedClickFollowsMusicOn()
+	public void MusicToggleSavedClickFollowsMusicOn()
 	{
 		PlayerPrefs.SetString("SoundOn", "True");
 		PlayerPrefs.SetString("MusicOn", "False");
@@ -90,7 +90,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J6_LookAtPointOfTheWave()
+	public void LookAtPointOfTheWave()
 	{
 		for (int wave = 0; wave <= 9; wave++)
 		{
@@ -102,7 +102,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J7_CrouchWindowGivesControlsBack()
+	public void CrouchWindowGivesControlsBack()
 	{
 		Frames(1);
 		Store.weaponCount = 0;
@@ -130,7 +130,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J8_WaveStartLocksThePlayerOnce()
+	public void WaveStartLocksThePlayerOnce()
 	{
 		Frames(1);
 		GameController.isGUI = true;
@@ -155,7 +155,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J9_PlayerStart()
+	public void PlayerStart()
 	{
 		Store.x = 1;
 		Store.weaponCount = 7;
@@ -188,7 +188,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J10_MovementAnimations()
+	public void MovementAnimations()
 	{
 		// Handler, weapon (0 none, 1 bow, 2 sword), the rider's clip, the horse's clip, and the clip
 		// that it never cuts off.
@@ -238,7 +238,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J11_Footsteps()
+	public void Footsteps()
 	{
 		PlayerPrefs.SetString("MusicOn", "True");
 		Assert.Equal("PlayOneShot walksoundclip 0.5", Played(scene.control.walksound));
@@ -249,7 +249,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J12_HudFollowsTheControls()
+	public void HudFollowsTheControls()
 	{
 		scene.gameController.TopBar.SetActive(false);
 		scene.gameController.weaponbtn.SetActive(false);
@@ -271,7 +271,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J13_HorseLeaves()
+	public void HorseLeaves()
 	{
 		scene.control.PlayIdleAndHideHorse();
 		Assert.False(scene.horseSaddl.GetComponent<Renderer>().enabled);
@@ -283,7 +283,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J14_HorseTurnAndCountdown()
+	public void HorseTurnAndCountdown()
 	{
 		FireButton.enableHorse = true;
 		scene.control.camRotation.x = 1;
@@ -315,7 +315,7 @@ public class Jobs : SceneTest
 	}
 
 	[Fact]
-	public void J15_SmallHandlers()
+	public void SmallHandlers()
 	{
 		PlayerRelativeControl.idleset = true;
 		FireButton.ShootAnim = false;
