@@ -23,9 +23,9 @@ public static class Program
 		Console.WriteLine("-- wave 1 begins");
 		PlayerPrefs.SetInt("waveis", 1);
 		Frames(1);
-		Console.WriteLine("look point 2 " + SmoothLookAttt1.isPoint2 + ", controls " + scene.control.enabled + ", arrow1 shown " + scene.control.arrow1.activeSelf + ", isGUI " + GameController.isGUI + ", fire button " + Fire(scene));
+		Console.WriteLine("look point 2 " + SmoothLookAttt1.isPoint2 + ", controls " + scene.control.enabled + ", arrow1 shown " + scene.control.arrow1.activeSelf + ", isGUI " + GameController.isGUI + ", fire button " + FireButtonEnabled(scene));
 		Frames(6);
-		Console.WriteLine("0.12 s later: fire button " + Fire(scene));
+		Console.WriteLine("0.12 s later: fire button " + FireButtonEnabled(scene));
 
 		Console.WriteLine("-- the cube enters the projectile's trigger");
 		scene.projectileEnable.OnTriggerEnter(scene.cube.GetComponent<Collider>());
@@ -50,7 +50,7 @@ public static class Program
 			Engine.Frame(0.02f);
 	}
 
-	private static bool Fire(Scene scene)
+	private static bool FireButtonEnabled(Scene scene)
 	{
 		return scene.fireBtn.GetComponent<FireButton>().enabled;
 	}
